@@ -1,0 +1,53 @@
+namespace Dorlevel.Infrastructure.Contracts.Entity
+{
+    public sealed class LicenseSummaries
+    {
+        public LicenseSummary[] SummaryList { get; set; }
+    }
+
+    public sealed class LicenseSummary
+    {
+        public string CustomerNo { get; set; }
+
+        public int PackageId { get; set; }
+
+        public string PackageName { get; set; }
+
+        // Ürün Ana Sürüm
+        public int ProductId { get; set; }
+
+        // Ürün Ana Sürüm Adı
+        public string ProductName { get; set; }
+
+        // Ürün Alt Sürüm
+        public int SubProductId { get; set; }
+
+        // Ürün Alt Sürüm Adı
+        public string SubProductName { get; set; }
+
+        // Kullanıcı Sayısı
+        public int UserCount { get; set; }
+
+        public int InstallCount { get; set; }
+
+        public int ActiveInstallCount { get; set; }
+
+        public string Version { get; set; }
+
+        public int[] Modules { get; set; }
+
+        public int[] ModuleUserCounts { get; set; }
+
+        public string[] ModuleNames { get; set; }
+
+        public int Database { get; set; }
+
+        public string ModuleDetails { get; set; }
+
+        public string LicenseDetails { get; set; }
+
+        public string PluginDetails { get; set; }
+
+        public string ActiveProductKey { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+/*
+ * Holds hardware and operating-system details of the licensed machine as public mutable fields
+ * rather than properties, with no checks. BELLEK is a decimal and WININSTALLDATE a long.
+ */
+namespace Dorlevel.Infrastructure.Contracts.Entity
+{
+    public class MachineInformation
+    {
+        public MachineInformation()
+        {
+        }
+
+        public string DISKID;
+
+        public int WINMAJORVER;
+
+        public int WINPLATFORM;
+
+        public string WINPRODUCTID;
+
+        public long WININSTALLDATE;
+
+        public string WINGUID;
+
+        public string CPUID;
+
+        public string CPU;
+
+        public decimal BELLEK;
+
+        public string ANAKARTURETICI;
+
+        public string ANAKART;
+
+        public string SUNCUADI;
+        public string DOMAIN;
+        public string IPADRES;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.Infrastructure.Contracts.Entity
+{
+    public class PackageInstalls
+    {
+        public PackageInstall[] Installs { get; set; }
+    }
+}

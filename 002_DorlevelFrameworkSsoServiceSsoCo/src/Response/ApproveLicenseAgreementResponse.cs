@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract]
+    public class ApproveLicenseAgreementResponse : BaseResponse
+    {
+    }
+}

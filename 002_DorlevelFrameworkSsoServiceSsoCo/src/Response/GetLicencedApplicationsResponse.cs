@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract]
+    public class GetLicencedApplicationsResponse : BaseResponse
+    {
+        [DataMember]
+        public LicencedAppDTO[] LicencedApps;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    /// <summary>
+    /// This declares no members of its own; only the base class members are sent.
+    /// </summary>
+    [DataContract]
+    public class GetNewLicenseResponse : BaseResponse
+    {
+    }
+}
