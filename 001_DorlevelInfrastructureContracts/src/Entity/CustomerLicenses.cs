@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Dorlevel.Framework.Common.BusinessObject;
 
 namespace Dorlevel.Infrastructure.Contracts.Entity
 {

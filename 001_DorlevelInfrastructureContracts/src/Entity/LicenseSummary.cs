@@ -19,14 +19,19 @@ namespace Dorlevel.Infrastructure.Contracts.Entity
 
         public string PackageName { get; set; }
 
+        // Ürün Ana Sürüm
         public int ProductId { get; set; }
 
+        // Ürün Ana Sürüm Adı
         public string ProductName { get; set; }
 
+        // Ürün Alt Sürüm
         public int SubProductId { get; set; }
 
+        // Ürün Alt Sürüm Adı
         public string SubProductName { get; set; }
 
+        // Kullanıcı Sayısı
         public int UserCount { get; set; }
 
         public int InstallCount { get; set; }

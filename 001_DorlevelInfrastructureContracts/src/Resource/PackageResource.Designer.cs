@@ -119,6 +119,18 @@ namespace Dorlevel.Infrastructure.Contracts.Resource {
             }
         }
         
+        internal static string P22 {
+            get {
+                return ResourceManager.GetString("P22", resourceCulture);
+            }
+        }
+        
+        internal static string P23 {
+            get {
+                return ResourceManager.GetString("P23", resourceCulture);
+            }
+        }
+        
         internal static string P3 {
             get {
                 return ResourceManager.GetString("P3", resourceCulture);

@@ -37,7 +37,7 @@ namespace Dorlevel.Infrastructure.Contracts.Serialization
             }
 
             if (reader.TokenType != JsonToken.String)
-                throw new Exception("Unexpected token parsing date. Expected String, got {0}" + reader.TokenType);
+                throw new Exception(string.Format("Unexpected token parsing date. Expected String, got {0}", reader.TokenType));
 
             var value = (string)reader.Value;
             // A new DateTimeFormatInfo starts from invariant settings; only its date patterns are

@@ -1,6 +1,5 @@
 using System;
 using Dorlevel.Framework.Utils;
-using Dorlevel.Framework.Global;
 using Dorlevel.Framework.Types;
 using System.ServiceModel.Channels;
 using Dorlevel.Framework.Diagnostics.Tracing;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using System.ServiceModel;
-using Dorlevel.Framework.Global;
 using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Types;

@@ -1,5 +1,4 @@
 using System;
-using Dorlevel.Framework.Global;
 using Dorlevel.Framework.Utils;
 
 namespace Dorlevel.Framework.Service.Client

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ServiceModel.Channels;
 using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Global;
 using Dorlevel.Framework.Service;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using System.Threading.Tasks;

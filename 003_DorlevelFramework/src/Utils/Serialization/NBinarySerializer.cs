@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using NToolkit;
+using static Dorlevel.Framework.Utils.NToolkit;
 
 namespace Dorlevel.Framework.Utils.Serialization
 {

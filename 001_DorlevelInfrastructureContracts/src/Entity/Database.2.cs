@@ -1,8 +1,0 @@
-namespace Dorlevel.Infrastructure.Contracts.Entity
-{
-    public class Database
-    {
-        public int DatabaseId { get; set; }
-        public string DatabaseName { get; set; }
-    }
-}

@@ -1,0 +1,9 @@
+namespace Dorlevel.Framework.Mail.Common
+{
+    public enum TaskPriority
+    {
+        Low,
+        Normal,
+        High
+    }
+}
