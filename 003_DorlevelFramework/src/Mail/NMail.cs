@@ -269,6 +269,7 @@ namespace Dorlevel.Framework.Mail
             public void SendMail(MailInfo message)
             {
                 var exchangeService = GetExchangeClient();
+                ValidateEmailMessage(message);
                 var exchangeMessage = MapToExchangeMessage(exchangeService, message);
 
                 if (_instanceSettings.SaveCopyOfSentMails)
@@ -364,7 +365,7 @@ namespace Dorlevel.Framework.Mail
                     {
                         if (_service.NotAssigned())
                         {
-                            _service = new Microsoft.Exchange.WebServices.Data.ExchangeService(_instanceSettings.Version);
+                            _service = new Microsoft.Exchange.WebServices.Data.ExchangeService((Microsoft.Exchange.WebServices.Data.ExchangeVersion)_instanceSettings.Version);
                             _service.Url = new Uri(_instanceSettings.Server);
                             _service.Credentials = new Microsoft.Exchange.WebServices.Data.WebCredentials(this._instanceSettings.UserName, this._instanceSettings.Password);
                         }

@@ -93,6 +93,8 @@ namespace Dorlevel.Framework.Mail.Clients
             // is built.
             ExchangeService service = GetExchangeClient();
 
+            ValidateEmailMessage(message);
+
             EmailMessage exchangeMessage = MapToExchangeMessage(service, message);
 
             // SendAndSaveCopy keeps a copy in the sender's Sent Items folder, while Send keeps
@@ -121,7 +123,7 @@ namespace Dorlevel.Framework.Mail.Clients
                 {
                     if (_service.NotAssigned())
                     {
-                        _service = new ExchangeService(_settings.Version); //version
+                        _service = new ExchangeService((ExchangeVersion)_settings.Version); //version
                         // Server must be an absolute service URL rather than a bare host name,
                         // because new Uri throws UriFormatException otherwise.
                         _service.Url = new Uri(_settings.Server); //server path
