@@ -85,7 +85,7 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             var folder = Path.GetDirectoryName(FileLogPath);
             var name = Path.GetFileNameWithoutExtension(FileLogPath);
             return new NTraceFileWriter<TMsgPack>(
-                 Path.Combine(folder, name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + Process.GetCurrentProcess().Id) + ext);
+                 Path.Combine(folder, name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + Process.GetCurrentProcess().Id) + ext, MaxFileSize);
 
 
         }
