@@ -136,6 +136,7 @@ namespace Dorlevel.Framework.Mail
                 }
                 else
                 {
+                    mailMessage.Body = mailInfo.Body;
                     if (!mailInfo.Attachments.IsEmpty())
                     {
                         foreach (var attachmentInfo in mailInfo.Attachments)
@@ -344,7 +345,7 @@ namespace Dorlevel.Framework.Mail
                 task.Save();
 
                 //save to other assigned users
-                foreach (string userEmail in taskInfo.AssignTo)
+                foreach (string userEmail in taskInfo.AssignTo.Skip(1))
                 {
                     var folderId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Tasks, new Microsoft.Exchange.WebServices.Data.Mailbox(userEmail));
                     task.Save(folderId);

@@ -104,8 +104,8 @@ namespace Dorlevel.Framework.Mail.Clients
                     System.Net.Mail.Attachment a = new System.Net.Mail.Attachment(new MemoryStream(attachment.Content), attachment.Name);
 
                     // ContentId lets an HTML body refer to this part through a cid: reference, and
-                    // Inline marks it for display inside the body.
-                    a.ContentId = attachment.InlineContentId;
+                    // Inline marks it for display inside the body. Mono refuses a null ContentId.
+                    if (attachment.InlineContentId.Assigned()) a.ContentId = attachment.InlineContentId;
                     a.ContentDisposition.Inline = attachment.IsInline;
 
                     mailMessage.Attachments.Add(a);
