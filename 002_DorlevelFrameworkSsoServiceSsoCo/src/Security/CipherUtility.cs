@@ -6,7 +6,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
 {
     public class CipherUtility
     {
-        private const string s1 = "";
+        private const string s1 = "cGxhY2Vob2xkZXI=";
         private const string p1 = "cGxhY2Vob2xkZXI=";
         private const string rp1 = "cGxhY2Vob2xkZXI=";
         public static string Encrypt<T>(string value, bool toLower = false) where T : SymmetricAlgorithm, new()
@@ -164,8 +164,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
 
     public class AesHelper
     {
-        private const string s1 = "";
-        private const string p1 = ""; 
+        private const string s1 = "cGxhY2Vob2xkZXI=";
+        private const string p1 = "cGxhY2Vob2xkZXI=";
 
         private static string _password = Encoding.UTF8.GetString(Convert.FromBase64String(p1));
         private static string _salt = Encoding.UTF8.GetString(Convert.FromBase64String(s1));
