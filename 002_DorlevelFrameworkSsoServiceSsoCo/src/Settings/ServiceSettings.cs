@@ -131,6 +131,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
             GlobalSettings = new GlobalSettingsDTO();
             Settings = (T)Activator.CreateInstance(typeof(T));
 
+            SettingsClient.Instance().Connect(_endPointAddress);
             GetMySettings();
 
             IsConfigured = true;

@@ -36,7 +36,7 @@ namespace Dorlevel.Framework.Service
             System.ServiceModel.FaultException exception = IncludeExceptionDetails
                 ? new System.ServiceModel.FaultException<System.ServiceModel.ExceptionDetail>(
                     new System.ServiceModel.ExceptionDetail(error), error.Message)
-                : new System.ServiceModel.FaultException(error.Message);
+                : new System.ServiceModel.FaultException(error.Message, new System.ServiceModel.FaultCode("Sender")); // Mono leaves a reason-only fault without the "Sender" code and cannot write it
             System.ServiceModel.Channels.MessageFault messageFault = exception.CreateMessageFault();
             fault = System.ServiceModel.Channels.Message.CreateMessage(version, messageFault, exception.Action);
         }
