@@ -35,7 +35,7 @@ namespace Dorlevel.ServiceStandIns
     /// <summary>
     /// Hosts the licence server stand-in on the "LicenseConnectionAddr" address.
     /// </summary>
-    public class LicenseServerHost : StandInService
+    public class LicenseServerHost : StandInService<ILicenseServerStandIn, LicenseServerStandIn>
     {
         protected override string GetServiceName()
         {
@@ -45,21 +45,6 @@ namespace Dorlevel.ServiceStandIns
         protected override string GetEndpointAddress()
         {
             return NWcfServiceUtils.GetEndpointAddress("LicenseConnectionAddr");
-        }
-
-        protected override ServiceHost InitializeServiceHost(string address)
-        {
-            return new ServiceHost(typeof(LicenseServerStandIn));
-        }
-
-        protected override void InitializeEndpoints(ServiceHost Host, string address)
-        {
-            Host.AddServiceEndpoint(typeof(ILicenseServerStandIn), NWcfServiceUtils.InitNetTCPBinding(), address);
-        }
-
-        protected override void InitializeBehaviours(ServiceHost Host)
-        {
-            Host.Description.Behaviors.Add(new NServiceErrorBehaviour());
         }
     }
 }

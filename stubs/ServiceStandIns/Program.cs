@@ -6,6 +6,7 @@
  */
 using System;
 using System.Runtime.InteropServices;
+using System.ServiceModel;
 using System.ServiceProcess;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Service;
@@ -16,9 +17,10 @@ using Dorlevel.Framework.Settings;
 namespace Dorlevel.ServiceStandIns
 {
     /// <summary>
-    /// A stand-in service that can also run in the console.
+    /// A stand-in service that can also run in the console: it hosts TService for TContract on
+    /// its configured address, with the framework's error behaviour.
     /// </summary>
-    public abstract class StandInService : NWindowsService
+    public abstract class StandInService<TContract, TService> : NWindowsService
     {
         public void StartInConsole()
         {
@@ -28,6 +30,21 @@ namespace Dorlevel.ServiceStandIns
         public void StopInConsole()
         {
             OnStop();
+        }
+
+        protected override ServiceHost InitializeServiceHost(string address)
+        {
+            return new ServiceHost(typeof(TService));
+        }
+
+        protected override void InitializeEndpoints(ServiceHost Host, string address)
+        {
+            Host.AddServiceEndpoint(typeof(TContract), NWcfServiceUtils.InitNetTCPBinding(), address);
+        }
+
+        protected override void InitializeBehaviours(ServiceHost Host)
+        {
+            Host.Description.Behaviors.Add(new NServiceErrorBehaviour());
         }
 
         protected override void StartService()
@@ -45,20 +62,21 @@ namespace Dorlevel.ServiceStandIns
     {
         public static void Main(string[] args)
         {
-            var services = new StandInService[] { new SsoServiceHost(), new LicenseServerHost() };
+            var sso = new SsoServiceHost();
+            var license = new LicenseServerHost();
 
             NWindowsService.InitializeForSingleInstance(args,
                 () => new NTraceSettings { TraceLevel = NTraceLevel.Info, EnableConsoleLog = true },
                 () =>
                 {
-                    foreach (var service in services)
-                        service.StartInConsole();
+                    sso.StartInConsole();
+                    license.StartInConsole();
                     Console.WriteLine("Press Enter to stop.");
                     Console.ReadLine();
-                    foreach (var service in services)
-                        service.StopInConsole();
+                    sso.StopInConsole();
+                    license.StopInConsole();
                 },
-                () => ServiceBase.Run(services));
+                () => ServiceBase.Run(new ServiceBase[] { sso, license }));
         }
     }
 }

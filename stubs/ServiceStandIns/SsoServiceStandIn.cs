@@ -8,7 +8,6 @@
 using System;
 using System.IO;
 using System.ServiceModel;
-using Dorlevel.Framework.Service;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
 using Dorlevel.Framework.SsoService.SsoContracts.Request;
@@ -47,26 +46,11 @@ namespace Dorlevel.ServiceStandIns
     /// <summary>
     /// Hosts the SSO stand-in on the "ConnectionAddr" address.
     /// </summary>
-    public class SsoServiceHost : StandInService
+    public class SsoServiceHost : StandInService<ISsoSettingsService, SsoSettingsService>
     {
         protected override string GetServiceName()
         {
             return "Dorlevel SSO Stand-in Host Instance";
-        }
-
-        protected override ServiceHost InitializeServiceHost(string address)
-        {
-            return new ServiceHost(typeof(SsoSettingsService));
-        }
-
-        protected override void InitializeEndpoints(ServiceHost Host, string address)
-        {
-            Host.AddServiceEndpoint(typeof(ISsoSettingsService), NWcfServiceUtils.InitNetTCPBinding(), address);
-        }
-
-        protected override void InitializeBehaviours(ServiceHost Host)
-        {
-            Host.Description.Behaviors.Add(new NServiceErrorBehaviour());
         }
     }
 }

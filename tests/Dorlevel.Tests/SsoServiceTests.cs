@@ -23,7 +23,8 @@ namespace Dorlevel.Tests
         public const string SsoAddress = "net.tcp://localhost:47811/SsoService";
         public const string LicenseAddress = "net.tcp://localhost:47812/LicenseService";
 
-        private readonly StandInService[] _services = { new SsoServiceHost(), new LicenseServerHost() };
+        private readonly SsoServiceHost _sso = new SsoServiceHost();
+        private readonly LicenseServerHost _license = new LicenseServerHost();
 
         public StandInsFixture()
         {
@@ -31,8 +32,8 @@ namespace Dorlevel.Tests
             Directory.CreateDirectory(SettingsFolder);
             File.WriteAllText(Path.Combine(SettingsFolder, "global.json"),
                 JsonConvert.SerializeObject(new GlobalSettingsDTO { SsoServiceAddr = SsoAddress, MailSettings = new MailSettingsDTO { MailSmtpAddr = "smtp.yerel" } }));
-            foreach (var service in _services)
-                service.StartInConsole();
+            _sso.StartInConsole();
+            _license.StartInConsole();
         }
 
         public string SettingsFolder { get; private set; }
@@ -46,8 +47,8 @@ namespace Dorlevel.Tests
 
         public void Dispose()
         {
-            foreach (var service in _services)
-                service.StopInConsole();
+            _sso.StopInConsole();
+            _license.StopInConsole();
             Directory.Delete(SettingsFolder, true);
         }
     }

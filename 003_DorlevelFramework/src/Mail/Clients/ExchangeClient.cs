@@ -1,9 +1,10 @@
 /*
  * Sends a MailInfo message through Exchange Web Services. Configure runs once per instance, checks
  * the settings and keeps a clone, which must be an ExchangeSettings. The first SendMail lazily
- * builds one ExchangeService from those settings under a lock. Each call maps the MailInfo onto an
- * EmailMessage bound to that service and sends it, saving a copy when the settings ask for it. A
- * static constructor installs the certificate check that those HTTPS calls go through.
+ * builds one ExchangeService from those settings under a lock. Each call checks the MailInfo
+ * against the settings, maps it onto an EmailMessage bound to that service and sends it, saving a
+ * copy when the settings ask for it. A static constructor installs the certificate check that
+ * those HTTPS calls go through.
  */
 using System;
 using System.Collections.Generic;
