@@ -101,6 +101,12 @@ namespace Dorlevel.Tests
 
                 Assert.Equal("pdf", settings.FileType);
                 Assert.Equal(0, settings.FileMaxSize);
+
+                // A missing key leaves the value the settings type starts with.
+                file = folder.File("eksik.config", "<appSettings><add key=\"ndocument.fileType\" value=\"\" /></appSettings>");
+                settings = (NDocumentSettings)new NAppConfigSettingSerializer(typeof(NDocumentSettings), file).Deserialize();
+                Assert.Equal(string.Empty, settings.FileType);
+                Assert.Equal(10, settings.FileMaxSize);
             }
         }
 
