@@ -75,34 +75,21 @@ namespace Microsoft.Exchange.WebServices.Data
         public Mailbox Mailbox { get; private set; }
     }
 
-    public class EmailAddressCollection : IEnumerable<EmailAddress>
+    public class EmailAddressCollection : List<EmailAddress>
     {
-        private readonly List<EmailAddress> _items = new List<EmailAddress>();
-
         public void Add(string smtpAddress)
         {
-            _items.Add(new EmailAddress(smtpAddress));
+            Add(new EmailAddress(smtpAddress));
         }
 
         public void AddRange(IEnumerable<string> smtpAddresses)
         {
-            foreach (var address in smtpAddresses)
-                Add(address);
-        }
-
-        public IEnumerator<EmailAddress> GetEnumerator()
-        {
-            return _items.GetEnumerator();
-        }
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            AddRange(smtpAddresses.Select(a => new EmailAddress(a)));
         }
 
         public override string ToString()
         {
-            return string.Join("; ", _items.Select(a => a.Address));
+            return string.Join("; ", this.Select(a => a.Address));
         }
     }
 
@@ -123,25 +110,13 @@ namespace Microsoft.Exchange.WebServices.Data
         public string ContentId { get; set; }
     }
 
-    public class AttachmentCollection : IEnumerable<FileAttachment>
+    public class AttachmentCollection : List<FileAttachment>
     {
-        private readonly List<FileAttachment> _items = new List<FileAttachment>();
-
         public FileAttachment AddFileAttachment(string name, byte[] content)
         {
             var attachment = new FileAttachment(name, content);
-            _items.Add(attachment);
+            Add(attachment);
             return attachment;
-        }
-
-        public IEnumerator<FileAttachment> GetEnumerator()
-        {
-            return _items.GetEnumerator();
-        }
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 

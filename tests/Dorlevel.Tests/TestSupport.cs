@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Xml.Linq;
 using Xunit;
 
 // The framework keeps process-wide state (trace listeners, registry, singletons): run tests one at a time.
@@ -56,31 +58,27 @@ namespace Dorlevel.Tests
             Thread.CurrentThread.CurrentUICulture = _uiCulture;
         }
     }
-}
 
-namespace Dorlevel.Tests
-{
     /// <summary>
     /// Runs code in a new AppDomain whose .config file holds the given appSettings, as a program with
-    /// that configuration would run it. The callback reads "input" and stores "result" with
-    /// AppDomain.CurrentDomain.GetData / SetData. The domain is not unloaded: Mono aborts when a later
-    /// domain runs the same generic code after an unload.
+    /// that configuration would run it. The callback stores its "result" with
+    /// AppDomain.CurrentDomain.SetData. The domain is not unloaded: Mono aborts when a later domain
+    /// runs the same generic code after an unload.
     /// </summary>
     public static class ConfigDomain
     {
-        public static object Run(System.Collections.Generic.IDictionary<string, string> appSettings, CrossAppDomainDelegate callback, object input = null)
+        public static object Run(IDictionary<string, string> appSettings, CrossAppDomainDelegate callback)
         {
             var config = System.IO.Path.GetTempFileName();
-            var settings = new System.Xml.Linq.XElement("appSettings");
+            var settings = new XElement("appSettings");
             foreach (var setting in appSettings)
-                settings.Add(new System.Xml.Linq.XElement("add", new System.Xml.Linq.XAttribute("key", setting.Key), new System.Xml.Linq.XAttribute("value", setting.Value)));
-            new System.Xml.Linq.XElement("configuration", settings).Save(config);
+                settings.Add(new XElement("add", new XAttribute("key", setting.Key), new XAttribute("value", setting.Value)));
+            new XElement("configuration", settings).Save(config);
 
             var domain = AppDomain.CreateDomain("config-" + Guid.NewGuid().ToString("N"), null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
-                domain.SetData("input", input);
                 domain.DoCallBack(callback);
                 return domain.GetData("result");
             }
