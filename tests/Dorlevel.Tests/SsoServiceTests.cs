@@ -79,7 +79,7 @@ namespace Dorlevel.Tests
             // SettingsClient's own "SsoServiceAddr" key names a port where nothing listens: the
             // proxy must connect to the address it is given.
             SettingsProxy<TestAppSettings>.Configure(StandInsFixture.SsoAddress, 5);
-            SettingsProxy<TestAppSettings>.StopTimer();
+            var configured = SettingsProxy<TestAppSettings>.Settings;
 
             Assert.True(SettingsProxy<TestAppSettings>.IsConfigured);
             Assert.Equal("Beşinci", SettingsProxy<TestAppSettings>.Settings.Title);
@@ -87,6 +87,10 @@ namespace Dorlevel.Tests
             Assert.Equal(StandInsFixture.SsoAddress, SettingsProxy<TestAppSettings>.GlobalSettings.SsoServiceAddr);
             Assert.Equal("smtp.yerel", SettingsProxy<TestAppSettings>.GlobalSettings.MailSettings.MailSmtpAddr);
 
+            // Configure's timer refreshes at once, on the same channel; Mono hands the replies of
+            // overlapping calls on one net.tcp channel to the wrong callers, so that refresh ends first.
+            SpinWait.SpinUntil(() => !ReferenceEquals(configured, SettingsProxy<TestAppSettings>.Settings), TimeSpan.FromSeconds(10));
+            SettingsProxy<TestAppSettings>.StopTimer();
             var other = SettingsProxy<TestAppSettings>.GetAppSettings(5, 2, string.Empty);
             Assert.Equal(ResultCodes.Success, other.ResultCode);
             Assert.Equal("Alt uygulama", JsonConvert.DeserializeObject<TestAppSettings>(other.AppSettingsDTO.Settings).Title);
