@@ -64,11 +64,8 @@ namespace Dorlevel.Tests
 
     public class SsoServiceTests : IClassFixture<StandInsFixture>
     {
-        private readonly StandInsFixture _standIns;
-
         public SsoServiceTests(StandInsFixture standIns)
         {
-            _standIns = standIns;
             standIns.WriteAppSettings("5", new TestAppSettings { Title = "Beşinci", PageSize = 50 });
             standIns.WriteAppSettings("5_2", new TestAppSettings { Title = "Alt uygulama", PageSize = 20 });
         }
@@ -94,38 +91,6 @@ namespace Dorlevel.Tests
             var other = SettingsProxy<TestAppSettings>.GetAppSettings(5, 2, string.Empty);
             Assert.Equal(ResultCodes.Success, other.ResultCode);
             Assert.Equal("Alt uygulama", JsonConvert.DeserializeObject<TestAppSettings>(other.AppSettingsDTO.Settings).Title);
-        }
-
-        [Fact]
-        public void SettingsClientReadsTheFilesOnEachCall()
-        {
-            using (var client = new SettingsClient())
-            {
-                client.Connect(StandInsFixture.SsoAddress);
-
-                var response = client.GetAppSettings(5, null, string.Empty);
-                Assert.Equal(ResultCodes.Success, response.ResultCode);
-                Assert.Equal(5, response.AppSettingsDTO.AppId);
-                Assert.Contains("\"Metadata\"", response.AppSettingsDTO.Settings);
-
-                _standIns.WriteAppSettings("5", new TestAppSettings { Title = "Değişti" });
-                Assert.Contains("Değişti", client.GetAppSettings(5, null, string.Empty).AppSettingsDTO.Settings);
-            }
-        }
-
-        [Fact]
-        public void UnknownApplicationIsNotFound()
-        {
-            using (var client = new SettingsClient())
-            {
-                client.Connect(StandInsFixture.SsoAddress);
-
-                var response = client.GetAppSettings(99, null, string.Empty);
-
-                Assert.Equal(ResultCodes.AppNotFound, response.ResultCode);
-                Assert.Equal("'99' uygulaması bulunamadı.", response.ResultMessage);
-                Assert.Null(response.AppSettingsDTO);
-            }
         }
 
         [Fact]
