@@ -268,6 +268,8 @@ namespace Microsoft.Exchange.WebServices.Data
 
         public int ReminderMinutesBeforeStart { get; set; }
 
+        private bool _saved;
+
         /// <summary>
         /// Stores the task in the Tasks folder of the service's mailbox.
         /// </summary>
@@ -277,9 +279,28 @@ namespace Microsoft.Exchange.WebServices.Data
         }
 
         /// <summary>
-        /// Stores the task in the given folder of the given mailbox.
+        /// Stores the task in the given folder of the given mailbox. A task is saved once.
         /// </summary>
         public void Save(FolderId parentFolderId)
+        {
+            if (_saved)
+                throw new InvalidOperationException("The task has already been saved.");
+            _saved = true;
+            Store(parentFolderId);
+        }
+
+        /// <summary>
+        /// Stores a copy of the saved task in the given folder of the given mailbox.
+        /// </summary>
+        public Item Copy(FolderId destinationFolderId)
+        {
+            if (!_saved)
+                throw new InvalidOperationException("Only a saved task can be copied.");
+            Store(destinationFolderId);
+            return (Item)MemberwiseClone();
+        }
+
+        private void Store(FolderId parentFolderId)
         {
             Service.Store(parentFolderId.Mailbox.Address, parentFolderId.FolderName, Format("Task",
                 Field("Owner", Service.CurrentMailbox),

@@ -37,6 +37,10 @@ namespace Dorlevel.Tests
             Assert.Equal("1", dict["b"]);
             Assert.Equal(new[] { "b", "a" }, new List<string>(dict.OrderByValue().Keys));
             Assert.Null(dict.Value("yok"));
+
+            // A key that holds null is updated, not added again.
+            dict.AddOrUpdate("c", null).AddOrUpdate("c", "4");
+            Assert.Equal("4", dict["c"]);
         }
 
         [Fact]
@@ -89,6 +93,10 @@ namespace Dorlevel.Tests
 
             Assert.Equal(new[] { "Added:a", "Inserted:b", "Added:c", "Inserted:d", "Removed:a", "Removed:b", "Cleared:-" }, events);
             Assert.Empty(list);
+
+            // An item that is not in the list is not removed and raises nothing.
+            Assert.False(list.Remove(a));
+            Assert.Equal(7, events.Count);
         }
 
         public class Single { }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
+using System.Threading.Tasks;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO.Updater;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
@@ -102,6 +103,10 @@ namespace Dorlevel.Tests
             Assert.Equal("Sifreli Deger", CipherUtility.Decrypt<RijndaelManaged>(encrypted));
             Assert.Equal("yonetici", CipherUtility.Decrypt<TripleDESCryptoServiceProvider>(CipherUtility.Encrypt<TripleDESCryptoServiceProvider>("YÖNETİCİ", true)));
             Assert.Equal("aes ile", CipherUtility.Decrypt<AesManaged>(CipherUtility.Encrypt<AesManaged>("aes ile")));
+
+            // Threads decrypting at the same time each get the whole text.
+            var aes = CipherUtility.Encrypt<AesManaged>("eşzamanlı aes");
+            Parallel.For(0, 2000, i => Assert.Equal("eszamanli aes", CipherUtility.Decrypt<AesManaged>(aes)));
         }
 
         [Fact]
@@ -142,6 +147,13 @@ namespace Dorlevel.Tests
             var encrypted = CipherUtility.EncryptLogoManaged("Logo değeri");
             Assert.NotEqual("Logo değeri", encrypted);
             Assert.Equal("Logo değeri", CipherUtility.DecryptLogoManaged(encrypted));
+
+            // Threads using the logo cipher at the same time each get their own text.
+            Parallel.For(0, 2000, i =>
+            {
+                Assert.Equal(encrypted, CipherUtility.EncryptLogoManaged("Logo değeri"));
+                Assert.Equal("Logo değeri", CipherUtility.DecryptLogoManaged(encrypted));
+            });
         }
 
         [Fact]
@@ -174,9 +186,9 @@ namespace Dorlevel.Tests
             Assert.Equal("ali", restrict.DefinedName);
             using (new CultureScope("tr-TR"))
             {
-                Assert.Equal("18.12.2026 00:00:00", restrict.StartDateOnly);
+                Assert.Equal("18.12.2026", restrict.StartDateOnly);
                 Assert.Equal("14:30", restrict.StartTimeOnly);
-                Assert.Equal("19.12.2026 00:00:00", restrict.EndDateOnly);
+                Assert.Equal("19.12.2026", restrict.EndDateOnly);
                 Assert.Equal("08:05", restrict.EndTimeOnly);
             }
         }

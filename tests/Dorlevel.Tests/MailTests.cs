@@ -277,13 +277,20 @@ namespace Dorlevel.Tests
 
             var task = new TaskInfo { Subject = "Görev", Body = "Yapılacak", DueDate = new DateTime(2026, 12, 31), IsReminderSet = true, RemindeMinutesBeforeStart = 15 };
             task.AssignTo.AddRange(new[] { "sahip@ornek.com", "yardimci@ornek.com" });
-            NMail.ExchangeClient.CreateNew().SendTask(task);
+            var tasks = NMail.ExchangeClient.CreateNew();
+            tasks.SendTask(task);
 
             var owned = Assert.Single(Items("sahip@ornek.com", "Tasks"));
             Assert.Contains("Owner: sahip@ornek.com", owned);
             Assert.Contains("DueDate: 2026-12-31 00:00:00", owned);
             Assert.Contains("ReminderMinutesBeforeStart: 15", owned);
             Assert.Contains("Subject: Görev", Assert.Single(Items("yardimci@ornek.com", "Tasks")));
+
+            // The same client acts for its own user again after a task.
+            appointment.SaveCopy = true;
+            tasks.SendAppointment(appointment);
+            Assert.Equal(2, Items("yonetici@ornek.com", "Calendar").Length);
+            Assert.Empty(Items("sahip@ornek.com", "Calendar"));
         }
     }
 }

@@ -87,6 +87,18 @@ namespace Dorlevel.Tests
                 AssertRoundTrip(back);
                 Assert.Null(back.NotSerialized);
             }
+
+            // A file name without a folder is written in the current folder.
+            var bare = "ayarlar-" + Guid.NewGuid().ToString("N") + ".config";
+            try
+            {
+                new NAppConfigSettingSerializer(typeof(AppSettings), bare).Serialize(NewSettings());
+                Assert.True(File.Exists(bare));
+            }
+            finally
+            {
+                File.Delete(bare);
+            }
         }
 
         [Fact]
@@ -153,6 +165,10 @@ namespace Dorlevel.Tests
                     Assert.Equal("18.12.2026 10:30:15", key.GetValue("app.started"));
                 }
                 AssertRoundTrip((AppSettings)new NRegistrySettingsSerializer(typeof(AppSettings), root, "Uygulama").Deserialize());
+
+                // Reading settings that were never written finds nothing and creates no key.
+                Assert.Null(new NRegistrySettingsSerializer(typeof(AppSettings), root, "Yok").Deserialize());
+                Assert.Null(Registry.LocalMachine.OpenSubKey(root + @"\Yok"));
             }
             finally
             {

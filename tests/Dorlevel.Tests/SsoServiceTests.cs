@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Service.Client;
 using Dorlevel.Framework.Settings;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO;
@@ -91,6 +92,12 @@ namespace Dorlevel.Tests
             var other = SettingsProxy<TestAppSettings>.GetAppSettings(5, 2, string.Empty);
             Assert.Equal(ResultCodes.Success, other.ResultCode);
             Assert.Equal("Alt uygulama", JsonConvert.DeserializeObject<TestAppSettings>(other.AppSettingsDTO.Settings).Title);
+
+            // An application that the service does not know: Configure fails with the service's message.
+            var error = Assert.Throws<Exception>(() => SettingsProxy<NTraceSettings>.Configure(StandInsFixture.SsoAddress, 99));
+            Assert.Equal("'99' uygulaması bulunamadı.", error.Message);
+            Assert.NotNull(SettingsProxy<NTraceSettings>.GlobalSettings);
+            Assert.False(SettingsProxy<NTraceSettings>.IsConfigured);
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace Dorlevel.Tests
         {
             Assert.Equal("YWJj", NToolkit.Encoder.EncodeToBase64("abc"));
             Assert.Equal("abc", NToolkit.Encoder.DecodeFromBase64("YWJj"));
+            Assert.Equal("Çiçek ğ", NToolkit.Encoder.DecodeFromBase64(NToolkit.Encoder.EncodeToBase64("Çiçek ğ")));
         }
 
         [Fact]
@@ -66,6 +67,12 @@ namespace Dorlevel.Tests
                 Assert.Equal("İKİMİLYONYÜZBİN EUR", NToolkit.Formatter.NumberToWord(2100000, "EUR"));
                 Assert.Equal("YİRMİBİRBİNDOKUZYÜZ TL", NToolkit.Formatter.NumberToWord(21900, "TL"));
             }
+            // A culture with a decimal point, and kuruş from the first two decimals only.
+            using (new CultureScope("en-US"))
+            {
+                Assert.Equal("BİNİKİYÜZOTUZDÖRT TL ELLİ KURUŞ", NToolkit.Formatter.NumberToWord(1234.5, "TL"));
+                Assert.Equal("ON TL YİRMİBEŞ KURUŞ", NToolkit.Formatter.NumberToWord(10.251, "TL"));
+            }
         }
 
         [Fact]
@@ -76,6 +83,7 @@ namespace Dorlevel.Tests
             Assert.Equal('Þ', TurkishConvertor.ConvertFromTurkish('Ş'));
             Assert.Null(NToolkit.Formatter.TurkishToLatin1(null));
             Assert.Equal("Isci Olcu Cicek", NToolkit.Formatter.ReplaceTurkishCharactersWithEnglish("İşçi Ölçü Çiçek"));
+            Assert.Equal("Dag Gol", NToolkit.Formatter.ReplaceTurkishCharactersWithEnglish("Dağ Ğöl"));
         }
 
         [Fact]
@@ -98,6 +106,7 @@ namespace Dorlevel.Tests
             Assert.False(NToolkit.Validator.ValidateEmail("ad soyad@ornek.com"));
             Assert.True(NToolkit.Validator.ValidateWebAddress("https://www.ornek.com/sayfa?id=1"));
             Assert.False(NToolkit.Validator.ValidateWebAddress("adres değil"));
+            Assert.False(NToolkit.Validator.ValidateWebAddress("bu bir cümle. ornek.com değil"));
         }
 
         [Fact]

@@ -112,6 +112,13 @@ namespace Dorlevel.Tests
             var text = ReadShared(Path.Combine(_folder.Path, "logs", files[1]));
             Assert.Contains("[Error] - dosyaya", text);
             Assert.DoesNotContain("yazılmaz", text);
+
+            // A writer for a file that already holds entries adds to them.
+            var existing = _folder.File("eski.log", "eski kayıt" + Environment.NewLine);
+            using (var writer = new NTraceFileWriter<NTraceMsgPack>(existing))
+                writer.WriteLine("yeni kayıt");
+            Assert.StartsWith("eski kayıt", File.ReadAllText(existing));
+            Assert.Contains("yeni kayıt", File.ReadAllText(existing));
         }
 
         [Fact]

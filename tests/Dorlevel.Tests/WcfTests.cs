@@ -35,12 +35,23 @@ namespace Dorlevel.Tests
     }
 
     /// <summary>
+    /// A host that a test can put in the faulted state.
+    /// </summary>
+    public class FaultableHost : ServiceHost
+    {
+        public FaultableHost() : base(typeof(EchoService)) { }
+
+        public void MakeFaulted() { Fault(); }
+    }
+
+    /// <summary>
     /// A service of the framework's kind, hosted on the "EchoConnectionAddr" address.
     /// </summary>
     public class EchoHost : NWindowsService
     {
         public bool IncludeExceptionDetails;
         public List<string> Calls = new List<string>();
+        public FaultableHost ServiceHost;
 
         public void Start()
         {
@@ -62,7 +73,7 @@ namespace Dorlevel.Tests
         protected override ServiceHost InitializeServiceHost(string address)
         {
             Calls.Add("host " + address);
-            return new ServiceHost(typeof(EchoService));
+            return ServiceHost = new FaultableHost();
         }
 
         protected override void InitializeEndpoints(ServiceHost Host, string address)
@@ -131,6 +142,12 @@ namespace Dorlevel.Tests
             Assert.Equal(new[] { "host " + Address, "start", "stop" }, _host.Calls);
             // Mono connects when the channel is made and throws a SocketException; .NET throws on the call.
             Assert.ThrowsAny<Exception>(() => NWcfClientUtils.GetChannel<IEcho>(Address).Echo("yok"));
+
+            // A host that has faulted is aborted, and the service still stops.
+            _host.Start();
+            _host.ServiceHost.MakeFaulted();
+            _host.Stop();
+            Assert.Equal("stop", _host.Calls[_host.Calls.Count - 1]);
         }
 
         [Fact]
@@ -208,6 +225,8 @@ namespace Dorlevel.Tests
             {
                 string answer = null;
                 client.Connect();
+                // Calls made after earlier ones were aborted still run.
+                NWcfClientUtils.AbortAsyncCalls(() => { }, error => { });
 
                 client.AsyncCall(proxy => { answer = proxy.Echo("zaman uyumsuz"); done.Set(); }, error => done.Set(), () => done.Set());
 

@@ -67,10 +67,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.DTO
         [DataMember]
         public DateTime StartDate { get; set; }
         /// <summary>
-        /// Date keeps the time at midnight, so ToString still prints a time part in the current
-        /// culture.
+        /// Culture dependent, like StartTimeOnly.
         /// </summary>
-        public string StartDateOnly { get { return this.StartDate.Date.ToString(); } }
+        public string StartDateOnly { get { return this.StartDate.ToShortDateString(); } }
         /// <summary>
         /// Culture dependent; for 14:30 it may show "14:30" or "2:30 PM".
         /// </summary>
@@ -78,9 +77,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.DTO
         [DataMember]
         public DateTime EndDate { get; set; }
         /// <summary>
-        /// Same as StartDateOnly: midnight time is still printed.
+        /// Culture dependent, like StartTimeOnly.
         /// </summary>
-        public string EndDateOnly { get { return this.EndDate.Date.ToString(); } }
+        public string EndDateOnly { get { return this.EndDate.ToShortDateString(); } }
         /// <summary>
         /// Culture dependent, like StartTimeOnly.
         /// </summary>

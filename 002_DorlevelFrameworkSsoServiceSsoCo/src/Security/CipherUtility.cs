@@ -182,7 +182,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
             }
             using (var buffer = new System.IO.MemoryStream(Convert.FromBase64String(text)))
             {
-                using (var stream = new CryptoStream(buffer, _transform, CryptoStreamMode.Read))
+                using (var stream = new CryptoStream(buffer, _algorithm.CreateDecryptor(_rgbKey, _rgbIV), CryptoStreamMode.Read))
                 {
                     using (var reader = new System.IO.StreamReader(stream, Encoding.Unicode))
                     {
@@ -204,6 +204,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
         static ICryptoTransform encryptor;
         static ICryptoTransform decryptor;
         static UTF8Encoding encoder;
+        static object transformLock = new object();
 
         public static void SetEDParameters(byte[] keyBytes)
         {
@@ -234,10 +235,11 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
         protected static byte[] Transform(byte[] buffer, ICryptoTransform transform)
         {
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            using (CryptoStream cs = new CryptoStream(stream, transform, CryptoStreamMode.Write))
-            {
-                cs.Write(buffer, 0, buffer.Length);
-            }
+            lock (transformLock)
+                using (CryptoStream cs = new CryptoStream(stream, transform, CryptoStreamMode.Write))
+                {
+                    cs.Write(buffer, 0, buffer.Length);
+                }
             return stream.ToArray();
         }
     }

@@ -119,6 +119,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
         public static bool IsConfigured { get; private set; }
 
         private static System.Threading.Timer _timer;
+        private static readonly object _updateLock = new object();
 
         public static void Configure(string endPointAddress, int appId, int? subAppId = null, int refreshInterval = 2)
         {
@@ -169,11 +170,13 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Settings
 
         private static void UpdateAppSettings(SsoContracts.Response.GetAppSettingsResponse response)
         {
+            // A failed call changes no settings
+            if (response.ResultCode != SsoContracts.Enums.ResultCodes.Success) throw new Exception(response.ResultMessage);
             // Global
-            lock (GlobalSettings)           GlobalSettings = response.GlobalSettings;
+            lock (_updateLock)           GlobalSettings = response.GlobalSettings;
             // My
             NSettingsBase settings = new NJsonSettingSerializer(typeof(T) ) { JsonData = response.AppSettingsDTO.Settings }.Deserialize();
-            lock (Settings) Settings = (T)settings;
+            lock (_updateLock) Settings = (T)settings;
         }
     }
 }

@@ -95,9 +95,9 @@ namespace Dorlevel.Framework.Mail
             /// <param name="message">the mail message to be sent</param>
             public void SendMail(MailInfo message)
             {
-                var smtpClient = CreateSmtpClient();
-                var smtpMessage = MapToSmtpMailMessage(message);
-                smtpClient.Send(smtpMessage);
+                using (var smtpClient = CreateSmtpClient())
+                using (var smtpMessage = MapToSmtpMailMessage(message))
+                    smtpClient.Send(smtpMessage);
             }
             #endregion        
             #region private methods
@@ -348,7 +348,7 @@ namespace Dorlevel.Framework.Mail
                 foreach (string userEmail in taskInfo.AssignTo.Skip(1))
                 {
                     var folderId = new Microsoft.Exchange.WebServices.Data.FolderId(Microsoft.Exchange.WebServices.Data.WellKnownFolderName.Tasks, new Microsoft.Exchange.WebServices.Data.Mailbox(userEmail));
-                    task.Save(folderId);
+                    task.Copy(folderId);
                 }
             }
             #endregion        
@@ -366,12 +366,15 @@ namespace Dorlevel.Framework.Mail
                     {
                         if (_service.NotAssigned())
                         {
-                            _service = new Microsoft.Exchange.WebServices.Data.ExchangeService((Microsoft.Exchange.WebServices.Data.ExchangeVersion)_instanceSettings.Version);
-                            _service.Url = new Uri(_instanceSettings.Server);
-                            _service.Credentials = new Microsoft.Exchange.WebServices.Data.WebCredentials(this._instanceSettings.UserName, this._instanceSettings.Password);
+                            var service = new Microsoft.Exchange.WebServices.Data.ExchangeService((Microsoft.Exchange.WebServices.Data.ExchangeVersion)_instanceSettings.Version);
+                            service.Url = new Uri(_instanceSettings.Server);
+                            service.Credentials = new Microsoft.Exchange.WebServices.Data.WebCredentials(this._instanceSettings.UserName, this._instanceSettings.Password);
+                            _service = service;
                         }
                     }
                 }
+                //acts for the configured user again after a task, whose owner SendTask impersonates
+                _service.ImpersonatedUserId = null;
                 return _service;
             }
 

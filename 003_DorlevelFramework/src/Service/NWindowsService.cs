@@ -124,7 +124,7 @@ namespace Dorlevel.Framework.Service
         protected void Internal_Stop()
         {
             if (Host.Assigned())
-                Host.Close();
+                NWcfServiceUtils.CloseConnection(Host);
             this.StopService();
         }
 

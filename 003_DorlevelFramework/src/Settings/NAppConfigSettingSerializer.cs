@@ -51,7 +51,7 @@ namespace Dorlevel.Framework.Settings
             }
 
             // Dizinin olmadığı durumları kontrol etmek gerekli.
-            if (!Directory.Exists(Path.GetDirectoryName(_fileName)))
+            if (Path.GetDirectoryName(_fileName).Assigned() && !Directory.Exists(Path.GetDirectoryName(_fileName)))
                 Directory.CreateDirectory(Path.GetDirectoryName(_fileName));
 
             //

@@ -32,16 +32,18 @@ namespace Dorlevel.Framework.Settings
                 setKey.SetValue(item.Key, item.Value);
             }
 
+            setKey.Close();
             key.Close();
         }
 
         public override NSettingsBase Deserialize()
         {
-            RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(_registryKey, true);
+            RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(_registryKey);
             if (rootKey.NotAssigned())
                 throw new Exception(string.Format("Could not find '{0}' registry key under HKLM", _registryKey));
 
-            RegistryKey key = rootKey.CreateSubKey(_settingKey);
+            RegistryKey key = rootKey.OpenSubKey(_settingKey);
+            rootKey.Close();
             if (key.NotAssigned()) return null;
 
             var entity = (NSettingsBase)Activator.CreateInstance(_settingType);
@@ -50,6 +52,7 @@ namespace Dorlevel.Framework.Settings
             {
                 keyValues.Add(new KeyValuePair<string, object>(item, key.GetValue(item)));
             }
+            key.Close();
 
             SetValues(entity, keyValues);
 

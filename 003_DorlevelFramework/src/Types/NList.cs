@@ -96,7 +96,7 @@ namespace Dorlevel.Framework.Types
 
         public virtual bool Remove(T item)
         {
-            fList.Remove(item);
+            if (!fList.Remove(item)) return false;
 
             if (CollectionModified.Assigned()) CollectionModified(item, ModificationType.Removed);
 

@@ -53,7 +53,9 @@ namespace Dorlevel.Framework.Utils
                         var anahtarPos = (int)nProgram * 39;
 
                         key = keys.Substring(anahtarPos, 39).Replace("&", "");
+                        dorlevelProductKey.Close();
                     }
+                    dorlevelKey.Close();
                 }
 
                 return key;
@@ -151,6 +153,7 @@ namespace Dorlevel.Framework.Utils
                     if (dorlevelProductKey != null)
                     {
                         value = (string)dorlevelProductKey.GetValue(key);
+                        dorlevelProductKey.Close();
                     }
                 }
                 catch (Exception)

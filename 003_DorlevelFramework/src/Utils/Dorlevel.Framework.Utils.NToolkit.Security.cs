@@ -147,7 +147,7 @@ namespace Dorlevel.Framework.Utils
                         if (returnValue[i] == space)
                         {
                             var characters2 = returnValue.ToArray().ToArray();
-                            characters2[i] = space;
+                            characters2[i] = Umlaut;
                             returnValue = new string(characters2);
                         }
                         else

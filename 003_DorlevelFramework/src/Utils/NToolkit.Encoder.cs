@@ -8,7 +8,7 @@ namespace Dorlevel.Framework.Utils
         {
             public static string EncodeToBase64(string s)
             {
-                var bytes = System.Text.Encoding.ASCII.GetBytes(s);
+                var bytes = System.Text.Encoding.UTF8.GetBytes(s);
                 var encode = Convert.ToBase64String(bytes);
 
                 return encode;
@@ -17,7 +17,7 @@ namespace Dorlevel.Framework.Utils
             public static string DecodeFromBase64(string s)
             {
                 var bytes = Convert.FromBase64String(s);
-                var decode = System.Text.Encoding.ASCII.GetString(bytes);
+                var decode = System.Text.Encoding.UTF8.GetString(bytes);
 
                 return decode;
             }

@@ -30,11 +30,13 @@ namespace Dorlevel.Framework.Utils
                     .Replace("Ü", "U")
                     .Replace("Ç", "C")
                     .Replace("Ş", "S")
+                    .Replace("Ğ", "G")
                     .Replace("ı", "i")
                     .Replace("ö", "o")
                     .Replace("ü", "u")
                     .Replace("ç", "c")
-                    .Replace("ş", "s");
+                    .Replace("ş", "s")
+                    .Replace("ğ", "g");
             }
         }
     }

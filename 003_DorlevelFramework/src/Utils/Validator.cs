@@ -11,7 +11,7 @@ namespace Dorlevel.Framework.Utils
         {
             #region Constant Members
             const string EmailPattern = "^(([A-Za-z0-9]+_+)|([A-Za-z0-9]+\\-+)|([A-Za-z0-9]+\\.+)|([A-Za-z0-9]+\\++))*[A-Za-z0-9]+@((\\w+\\-+)|(\\w+\\.))*\\w{1,63}\\.[a-zA-Z]{2,6}$";
-            const string WebAddressPattern = @"((http|ftp|https):\/\/)*[\w\-_]+(\.[\w\-_]+)+([\w\-\.,@?^=%&amp;:/~\+#]*[\w\-\@?^=%&amp;/~\+#])?";
+            const string WebAddressPattern = @"^((http|ftp|https):\/\/)*[\w\-_]+(\.[\w\-_]+)+([\w\-\.,@?^=%&amp;:/~\+#]*[\w\-\@?^=%&amp;/~\+#])?$";
             #endregion
 
             #region Public Static Members
@@ -106,7 +106,7 @@ namespace Dorlevel.Framework.Utils
 
             public static bool ValidateTCIdentity(string identityNo)
             {
-                var regex = new Regex("^[0-9]{11}$");
+                var regex = new Regex("^[1-9][0-9]{10}$");
 
                 if (!regex.IsMatch(identityNo))
                     return false;

@@ -78,7 +78,7 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
 
         public override void WriteLine(object o)
         {
-            if (o.GetType() != typeof(TMsgPack))
+            if (!(o is TMsgPack))
                 return;
 
             TMsgPack content = (TMsgPack)o;

@@ -17,7 +17,7 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
 
         #region Constructors
         public NTraceFileWriter(string filename, int maxFileSize)
-            : base(new FileStream(filename, FileMode.OpenOrCreate))
+            : base(new FileStream(filename, FileMode.Append))
         {
             fFileName = filename;
             fMaxFileSize = maxFileSize;

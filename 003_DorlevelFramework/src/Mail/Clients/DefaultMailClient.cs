@@ -64,11 +64,9 @@ namespace Dorlevel.Framework.Mail.Clients
         {
             // Configure must have run first, because until then _settings is null and building the
             // client fails.
-            SmtpClient client = CreateSmtpClient();
-
-            MailMessage mailMessage = MapToSmtpMailMessage(message);
-
-            client.Send(mailMessage);
+            using (SmtpClient client = CreateSmtpClient())
+            using (MailMessage mailMessage = MapToSmtpMailMessage(message))
+                client.Send(mailMessage);
         }
 
         /// <summary>

@@ -124,11 +124,13 @@ namespace Dorlevel.Framework.Mail.Clients
                 {
                     if (_service.NotAssigned())
                     {
-                        _service = new ExchangeService((ExchangeVersion)_settings.Version); //version
+                        ExchangeService service = new ExchangeService((ExchangeVersion)_settings.Version); //version
                         // Server must be an absolute service URL rather than a bare host name,
                         // because new Uri throws UriFormatException otherwise.
-                        _service.Url = new Uri(_settings.Server); //server path
-                        _service.Credentials = new WebCredentials(_settings.UserName, _settings.Password); //credentials
+                        service.Url = new Uri(_settings.Server); //server path
+                        service.Credentials = new WebCredentials(_settings.UserName, _settings.Password); //credentials
+                        // Assigned last, so that a thread that skips the lock sees a complete service.
+                        _service = service;
                     }
 
                 }

@@ -141,6 +141,7 @@ namespace Dorlevel.Framework.Service.Client
                 catch (Exception ex)
                 {
                     NTrace.Instance().Error(ex);
+                    Internal_TryCloseConnection();
                     throw new Exception("Error on connecting to service", ex);
                 }
                 return IsReady();

@@ -142,6 +142,7 @@ namespace Dorlevel.Framework.Service.Client
         private static void StoreTask(Task task)
         {
             lock (taskListObj) taskList.Add(task);
+            task.ContinueWith(t => { lock (taskListObj) taskList.Remove(t); });
         }
 
         public static void AsyncCall<ISvcProxy>(this ICommunicationObject proxy, CallDelegate<ISvcProxy> codeBlock, MessageDelegate messageHandler, ErrorDelegate errorHandler, NotificationDelegate connectionErrorHandler, bool isDuplex, byte maxRetryCount = 0, bool closeConAfterCall = true)
@@ -181,7 +182,7 @@ namespace Dorlevel.Framework.Service.Client
                 {
                     if (ex is OperationCanceledException) successHandler(); else errorHandler(ex);
                 }
-                finally { taskList.Clear(); }
+                finally { taskList.Clear(); ct = new CancellationTokenSource(); }
         }
 
 

@@ -24,7 +24,7 @@ namespace Dorlevel.Framework.Utils.Extensions
 
         public static Dictionary<T, V> AddOrUpdate<T, V>(this Dictionary<T, V> dict, T key, V value)
         {
-            if (CommonExtension.NotAssigned(dict.Value(key)))
+            if (!dict.ContainsKey(key))
                 dict.Add(key, value);
             else
                 dict[key] = value;
@@ -104,11 +104,11 @@ namespace Dorlevel.Framework.Utils.Extensions
                     if (itemAsIdictionary[columnName].NotAssigned())
                     {
                         if (dtReturn.Columns[columnName].DataType.IsAssignableFrom(typeof(decimal)))
-                            itemAsIdictionary[columnName] = 0;
+                            dr[columnName] = 0;
                         else
-                            itemAsIdictionary[columnName] = DBNull.Value;
+                            dr[columnName] = DBNull.Value;
                     }
-                    dr[columnName] = itemAsIdictionary[columnName];
+                    else dr[columnName] = itemAsIdictionary[columnName];
                 }
                 dtReturn.Rows.Add(dr);
             }

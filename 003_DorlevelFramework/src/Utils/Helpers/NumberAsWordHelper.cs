@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 namespace Dorlevel.Framework.Utils.Helpers
 {
@@ -42,7 +43,7 @@ namespace Dorlevel.Framework.Utils.Helpers
 
             if (tt >= 0)
             {
-                p = int.Parse(nn.Substring(0, tt));
+                p = long.Parse(nn.Substring(0, tt));
                 string decimalString = nn.Substring(tt + 1);
                 if (decimalString.Length == 1) decimalString += "0";
                 decimals = long.Parse(decimalString);
@@ -106,7 +107,7 @@ namespace Dorlevel.Framework.Utils.Helpers
 
         public static string ToWord(double number, string currencyCode)
         {
-            return NumberAsWordInternal(Convert.ToString(number), true, currencyCode);
+            return NumberAsWordInternal(Convert.ToString(Math.Round(number, 2), CultureInfo.InvariantCulture).Replace('.', ','), true, currencyCode);
         }
     }
 }
