@@ -42,7 +42,7 @@ namespace Dorlevel.Framework.Utils.Serialization.Binders
         public virtual Type GetNewType(string assemblyName, string typeName)
         {
             if (FromAssembly.NotAssigned() || FromType.NotAssigned() || ToType.NotAssigned()) return null;
-            return assemblyName.Equals(FromAssembly) && FromType.Equals(typeName) ? ToType : null;
+            return FromAssembly.Equals(assemblyName) && FromType.Equals(typeName) ? ToType : null;
         }
     }
 
