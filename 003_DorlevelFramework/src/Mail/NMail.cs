@@ -117,9 +117,8 @@ namespace Dorlevel.Framework.Mail
                 {
                     var alternateView = System.Net.Mail.AlternateView.CreateAlternateViewFromString(mailInfo.Body, null, "text/html");
 
-                    foreach (var attachmentInfo in mailInfo.Attachments)
+                    foreach (var attachment in mailInfo.Attachments)
                     {
-                        var attachment = attachmentInfo;
                         if (attachment.IsInline)
                         {
                             var inlineAttachment = new System.Net.Mail.LinkedResource(new System.IO.MemoryStream(attachment.Content));
@@ -139,9 +138,8 @@ namespace Dorlevel.Framework.Mail
                     mailMessage.Body = mailInfo.Body;
                     if (!mailInfo.Attachments.IsEmpty())
                     {
-                        foreach (var attachmentInfo in mailInfo.Attachments)
+                        foreach (var attachment in mailInfo.Attachments)
                         {
-                            var attachment = attachmentInfo;
                             if (!attachment.IsInline)
                             {
                                 var mimeAttachment = new System.Net.Mail.Attachment(new System.IO.MemoryStream(attachment.Content), attachment.Name);

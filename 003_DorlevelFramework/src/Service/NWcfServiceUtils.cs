@@ -21,16 +21,16 @@ namespace Dorlevel.Framework.Service
         /// </summary>
         public static string GetEndpointAddress(string key)
         {
-            string str = NAppSettings.ReadSetting(key, "");
-            if (str.NotAssigned())
+            string address = NAppSettings.ReadSetting(key, "");
+            if (address.NotAssigned())
             {
                 throw new Exception("Connection address not found. Error reading connection address");
             }
-            if (!str.StartsWith("net.tcp:"))
+            if (!address.StartsWith("net.tcp:"))
             {
-                str = "net.tcp:" + str;
+                address = "net.tcp:" + address;
             }
-            return str;
+            return address;
         }
 
         /// <summary>
@@ -65,12 +65,12 @@ namespace Dorlevel.Framework.Service
         /// <returns></returns>
         public static NetTcpBinding InitNetTCPBinding(SecurityMode mode = SecurityMode.None, bool portSharing = true)
         {
-            NetTcpBinding binding = new NetTcpBinding(mode)
+            return new NetTcpBinding(mode)
             {
-                MaxReceivedMessageSize = (Int64)Int32.MaxValue, //2147483647
-                MaxBufferSize = (Int32)Int32.MaxValue,
+                MaxReceivedMessageSize = Int32.MaxValue,
+                MaxBufferSize = Int32.MaxValue,
                 ReceiveTimeout = TimeSpan.MaxValue,
-                MaxBufferPoolSize = (Int64)Int32.MaxValue,
+                MaxBufferPoolSize = Int32.MaxValue,
                 PortSharingEnabled = portSharing,
                 ReaderQuotas = new XmlDictionaryReaderQuotas
                 {
@@ -81,7 +81,6 @@ namespace Dorlevel.Framework.Service
                     MaxNameTableCharCount = Int32.MaxValue
                 }
             };
-            return binding;
         }
     }
 }

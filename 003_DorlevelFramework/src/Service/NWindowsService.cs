@@ -67,7 +67,7 @@ namespace Dorlevel.Framework.Service
                 }
 
                 //ConsoleMode 
-                if (args.ToList().Where(a => a.Equals("/console", StringComparison.InvariantCultureIgnoreCase)).Count() > 0)
+                if (args.Any(a => a.Equals("/console", StringComparison.InvariantCultureIgnoreCase)))
                 {
                     cmHnd();
                 }

@@ -22,11 +22,11 @@ namespace Dorlevel.Framework.Settings
 
         public override void Serialize(NSettingsBase settings)
         {
-            var retVal = GetJsonMetadata(settings);
+            var metadata = GetJsonMetadata(settings);
 
             var serializeSettings = new JsonSerializerSettings()
             {
-                Converters = new List<JsonConverter> { new NJsonSettingsConverter(retVal) }
+                Converters = new List<JsonConverter> { new NJsonSettingsConverter(metadata) }
             };
 
 

@@ -6,10 +6,7 @@ namespace Dorlevel.Framework.Types
 
         static NSingleton()
         {
-            fInstance =
-                    default(instanceType) != null
-                    ? default(instanceType)
-                    : new instanceType();
+            fInstance = new instanceType();
         }
 
         public static instanceType Instance()

@@ -9,17 +9,13 @@ namespace Dorlevel.Framework.Utils
             public static string EncodeToBase64(string s)
             {
                 var bytes = System.Text.Encoding.UTF8.GetBytes(s);
-                var encode = Convert.ToBase64String(bytes);
-
-                return encode;
+                return Convert.ToBase64String(bytes);
             }
 
             public static string DecodeFromBase64(string s)
             {
                 var bytes = Convert.FromBase64String(s);
-                var decode = System.Text.Encoding.UTF8.GetString(bytes);
-
-                return decode;
+                return System.Text.Encoding.UTF8.GetString(bytes);
             }
         }
     }

@@ -125,7 +125,7 @@ namespace Dorlevel.Framework.Utils
 
                 for (int i = 0; i < str.Length; i++)
                 {
-                    var characters = returnValue.ToArray().ToArray();
+                    var characters = returnValue.ToArray();
                     characters[i] = str.ToUpper()[i];
                     returnValue = new string(characters);
 
@@ -135,7 +135,7 @@ namespace Dorlevel.Framework.Utils
 
                     var newAsciiValue = (code) ? ascii - s : ascii + s;
 
-                    var characters2 = returnValue.ToArray().ToArray();
+                    var characters2 = returnValue.ToArray();
                     characters2[i] = System.Convert.ToChar(newAsciiValue);
                     returnValue = new string(characters2);
                 } // for
@@ -146,7 +146,7 @@ namespace Dorlevel.Framework.Utils
                     {
                         if (returnValue[i] == space)
                         {
-                            var characters2 = returnValue.ToArray().ToArray();
+                            var characters2 = returnValue.ToArray();
                             characters2[i] = Umlaut;
                             returnValue = new string(characters2);
                         }

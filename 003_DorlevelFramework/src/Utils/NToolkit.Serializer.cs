@@ -65,12 +65,10 @@ namespace Dorlevel.Framework.Utils
             {
                 using (MemoryStream stream = new MemoryStream())
                 {
-                    var entity = default(T);
-
                     stream.Write(data, 0, data.Length);
 
                     stream.Seek(0, SeekOrigin.Begin);
-                    entity = (T)BinaryDeserializeEntity<T>(stream);
+                    var entity = BinaryDeserializeEntity<T>(stream);
                     stream.Close();
 
                     return entity;
@@ -128,16 +126,16 @@ namespace Dorlevel.Framework.Utils
 
             public static void XmlSerialize<T>(string fileName, T entity, Type[] extraTypes = null)
             {
-                var stroage = new FileStream(fileName, FileMode.Create, FileAccess.Write);
+                var storage = new FileStream(fileName, FileMode.Create, FileAccess.Write);
 
                 try
                 {
                     var serializer = new XmlSerializer(typeof(T), extraTypes);
-                    serializer.Serialize(stroage, entity);
+                    serializer.Serialize(storage, entity);
                 }
                 finally
                 {
-                    stroage.Close();
+                    storage.Close();
                 }
             }
 

@@ -60,14 +60,12 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
                 var oFiles = Directory.GetFiles(folder, name + "*" + ext, SearchOption.TopDirectoryOnly);
                 var lstFile = oFiles.Where(f => f.EndsWith(ext)).OrderByDescending(f => f, StringComparer.InvariantCultureIgnoreCase).ToArray();
                 var count = MaxFileCount;
-                if (lstFile.Count() > count)
+                if (lstFile.Length > count)
                 {
-                    var lst = lstFile.ToArray();
-                    count = MaxFileCount;
-                    while (count < lst.Length)
+                    while (count < lstFile.Length)
                         try
                         {
-                            File.Delete(lst[count]);
+                            File.Delete(lstFile[count]);
                         }
                         catch (Exception)
                         { }

@@ -34,8 +34,6 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
              BaseWriteLineCtg writelineCtgDlg, BaseWriteLine writelineDlg, TMsgPack content)
              where TMsgPack : NTraceMsgPack
         {
-            TMsgPack o = content;
-
             string category = content.GetCategoryString();
 
             if (category.Assigned())
@@ -43,11 +41,11 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             else
                 writelineDlg(content.ToString());
 
-            if (o.Ex.Assigned())
+            if (content.Ex.Assigned())
                 if (category.Assigned())
-                    writelineCtgDlg(GetBaseExceptionMessage(o.Ex), category);
+                    writelineCtgDlg(GetBaseExceptionMessage(content.Ex), category);
                 else
-                    writelineDlg(GetBaseExceptionMessage(o.Ex));
+                    writelineDlg(GetBaseExceptionMessage(content.Ex));
         }
 
         public static string GetBaseExceptionMessage(Exception e)

@@ -36,9 +36,9 @@ namespace Dorlevel.Framework.Service.Client
               new NetTcpBinding(security)
               {
                   ReceiveTimeout = TimeSpan.MaxValue,
-                  MaxBufferPoolSize = 2147483647,
+                  MaxBufferPoolSize = int.MaxValue,
                   MaxBufferSize = int.MaxValue,
-                  MaxReceivedMessageSize = 2147483647,
+                  MaxReceivedMessageSize = int.MaxValue,
                   PortSharingEnabled = portSharingEnabled,
                   ReaderQuotas = new XmlDictionaryReaderQuotas()
                   {
@@ -64,9 +64,9 @@ namespace Dorlevel.Framework.Service.Client
                   SendTimeout = TimeSpan.FromSeconds(40),
                   ReceiveTimeout = TimeSpan.MaxValue,
                   ReliableSession = { Enabled = true, Ordered = true, InactivityTimeout = TimeSpan.MaxValue },
-                  MaxBufferPoolSize = 2147483647,
+                  MaxBufferPoolSize = int.MaxValue,
                   MaxBufferSize = int.MaxValue,
-                  MaxReceivedMessageSize = 2147483647,
+                  MaxReceivedMessageSize = int.MaxValue,
                   PortSharingEnabled = portSharingEnabled,
                   ReaderQuotas = new XmlDictionaryReaderQuotas()
                   {
@@ -129,7 +129,7 @@ namespace Dorlevel.Framework.Service.Client
                     messageHandler(string.Format("{0} sn. içerisinde tekrar deneniyor...", (retries + 1)));
                     Thread.Sleep(TimeSpan.FromSeconds(retries + 1));
                 }
-                else if (retries > 0) messageHandler(string.Format("Maksimum tekrar deneme sayısı aşıldı. İşlem iptal ediliyor."));
+                else if (retries > 0) messageHandler("Maksimum tekrar deneme sayısı aşıldı. İşlem iptal ediliyor.");
             }
             return CommonExtension.NotAssigned(error);
         }

@@ -43,17 +43,17 @@ namespace Dorlevel.Framework.Utils.Helpers
 
         private static bool ValidateAlphaChars(string iban)
         {
-            string tr = iban.Substring(0, 2);
-            bool flag = true;
-            foreach (char c in tr)
+            string countryCode = iban.Substring(0, 2);
+            bool isLetter = true;
+            foreach (char c in countryCode)
             {
-                flag = c >= 65 && c <= 90;
-                if (!flag)
+                isLetter = c >= 'A' && c <= 'Z';
+                if (!isLetter)
                 {
                     break;
                 }
             }
-            return flag;
+            return isLetter;
         }
 
         private static bool ValidateStructure(string iban)
@@ -63,7 +63,7 @@ namespace Dorlevel.Framework.Utils.Helpers
             {
                 foreach (char c in iban)
                 {
-                    ret = (c >= 48 && c <= 57) || (c >= 65 && c <= 90);
+                    ret = (c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z');
                     if (!ret)
                     {
                         break;
@@ -76,11 +76,11 @@ namespace Dorlevel.Framework.Utils.Helpers
         private static bool ValidateControlDigit(string ibanToValidate)
         {
             string s = ibanToValidate.Substring(4) + ibanToValidate.Substring(0, 4);
-            int charLength = s.Count(t => t >= 65 && t <= 90);
+            int charLength = s.Count(t => t >= 'A' && t <= 'Z');
             charLength += s.Length;
 
             for (int i = 0; i < charLength; i++)
-                if (s[i] >= 65 && s[i] <= 90)
+                if (s[i] >= 'A' && s[i] <= 'Z')
                     s = s.Replace(s[i].ToString(), GetNumericValue(s[i]));
 
             var i1 = Convert.ToInt64(s.Substring(0, 9));

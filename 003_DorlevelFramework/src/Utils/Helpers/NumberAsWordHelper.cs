@@ -32,64 +32,64 @@ namespace Dorlevel.Framework.Utils.Helpers
 		}
 	};
 
-        private static string NumberAsWordInternal(string nn, bool fin = true, string currencyCode = "")
+        private static string NumberAsWordInternal(string numberText, bool appendCurrency = true, string currencyCode = "")
         {
             StringBuilder sb = new StringBuilder();
-            int tt = nn.IndexOf(',');
+            int commaIndex = numberText.IndexOf(',');
 
-            long row;
-            long p;
+            long count;
+            long wholePart;
             long decimals;
 
-            if (tt >= 0)
+            if (commaIndex >= 0)
             {
-                p = long.Parse(nn.Substring(0, tt));
-                string decimalString = nn.Substring(tt + 1);
+                wholePart = long.Parse(numberText.Substring(0, commaIndex));
+                string decimalString = numberText.Substring(commaIndex + 1);
                 if (decimalString.Length == 1) decimalString += "0";
                 decimals = long.Parse(decimalString);
             }
             else
             {
-                p = long.Parse(nn);
+                wholePart = long.Parse(numberText);
                 decimals = 0;
             }
 
-            row = p / 1000000;
-            if (row > 0)
+            count = wholePart / 1000000;
+            if (count > 0)
             {
-                sb.Append(NumberAsWordInternal(row.ToString(), false)).Append("MİLYON");
-                p -= row * 1000000;
+                sb.Append(NumberAsWordInternal(count.ToString(), false)).Append("MİLYON");
+                wholePart -= count * 1000000;
             }
 
-            row = p / 1000; 
-            if (row > 0)
+            count = wholePart / 1000; 
+            if (count > 0)
             {
-                if (row > 1)
-                    sb.Append(NumberAsWordInternal(row.ToString(), false));
+                if (count > 1)
+                    sb.Append(NumberAsWordInternal(count.ToString(), false));
                 sb.Append("BİN");
-                p -= row * 1000;
+                wholePart -= count * 1000;
             }
 
-            row = p / 100;
-            if (row > 0)
+            count = wholePart / 100;
+            if (count > 0)
             {
-                if (row > 1)
-                    sb.Append(NumberNames[0][row]);
+                if (count > 1)
+                    sb.Append(NumberNames[0][count]);
                 sb.Append("YÜZ");
-                p -= row * 100;
+                wholePart -= count * 100;
             }
 
-            row = p / 10;
-            if (row > 0)
+            count = wholePart / 10;
+            if (count > 0)
             {
-                sb.Append(NumberNames[1][row]);
-                p -= row * 10;
+                sb.Append(NumberNames[1][count]);
+                wholePart -= count * 10;
             }
 
-            row = p;
-            if (p > 0) sb.Append(NumberNames[0][row]);
+            count = wholePart;
+            if (wholePart > 0) sb.Append(NumberNames[0][count]);
 
-            if (fin && sb.Length > 0)
+            if (appendCurrency && sb.Length > 0)
                 if (currencyCode == "TL")
                     sb.Append(' ' + currencyCode);
                 else

@@ -18,13 +18,11 @@ namespace Dorlevel.Framework.Utils.Serialization
         /// <returns></returns>
         protected override JsonSerializer CreateSerializer()
         {
-
-            var ser = new JsonSerializer()
+            return new JsonSerializer()
             {
                 TypeNameAssemblyFormat = FormatterAssemblyStyle.Simple,
                 TypeNameHandling = TypeNameHandling.All
             };
-            return ser;
         }
 
         /// <summary>
