@@ -54,14 +54,14 @@ namespace Dorlevel.Infrastructure.Contracts.Resource
 
         public static string GetInstallLogCodeName(int code)
         {
-            string package = InstallLogCodeResource.ResourceManager.GetString("C" + code);
+            string codeName = InstallLogCodeResource.ResourceManager.GetString("C" + code);
 
-            if (package.NotAssigned())
+            if (codeName.NotAssigned())
             {
                 return string.Empty;
             }
 
-            return package;
+            return codeName;
         }
 
         public static string GetOperationTypeName(int code)
@@ -96,14 +96,14 @@ namespace Dorlevel.Infrastructure.Contracts.Resource
             // (1, 3) returns an empty string without any lookup.
             if (mainVersionId == 2)
             {
-                string mainVersionName = VersionResources.ResourceManager.GetString("SV" + subVersionId);
+                string subVersionName = VersionResources.ResourceManager.GetString("SV" + subVersionId);
 
-                if (mainVersionName.NotAssigned())
+                if (subVersionName.NotAssigned())
                 {
                     return subVersionId.ToString();
                 }
 
-                return mainVersionName;
+                return subVersionName;
             }
 
             return string.Empty;

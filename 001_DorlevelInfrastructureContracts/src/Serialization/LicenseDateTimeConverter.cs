@@ -18,13 +18,11 @@ namespace Dorlevel.Infrastructure.Contracts.Serialization
         public override object ReadJson(JsonReader reader, Type objectType,
                                                 object existingValue, JsonSerializer serializer)
         {
-            Type type = objectType;
             bool isNullable = false;
-            // Unwraps Nullable<T> to find whether a null token may be returned as null instead of
+            // Checks for Nullable<T> to find whether a null token may be returned as null instead of
             // throwing.
             if (objectType.IsValueType && objectType.IsGenericType && objectType.GetGenericTypeDefinition() == typeof(Nullable<>))
             {
-                type = Nullable.GetUnderlyingType(objectType);
                 isNullable = true;
             }
 
@@ -42,13 +40,13 @@ namespace Dorlevel.Infrastructure.Contracts.Serialization
             var value = (string)reader.Value;
             // A new DateTimeFormatInfo starts from invariant settings; only its date patterns are
             // replaced here, to match the day-first text that WriteJson emits.
-            var formatWithTZ = new DateTimeFormatInfo
+            var format = new DateTimeFormatInfo
             {
                 LongDatePattern = "dd.MM.yyyy HH:mm:ss",
                 ShortDatePattern = "dd.MM.yyyy"
             };
 
-            return Convert.ToDateTime(value, formatWithTZ);
+            return Convert.ToDateTime(value, format);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
