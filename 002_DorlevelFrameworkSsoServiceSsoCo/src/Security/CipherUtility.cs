@@ -6,9 +6,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
 {
     public class CipherUtility
     {
-        private const string s1 = "cGxhY2Vob2xkZXI=";
-        private const string p1 = "cGxhY2Vob2xkZXI=";
-        private const string rp1 = "cGxhY2Vob2xkZXI=";
+        private const string EncodedSalt = "cGxhY2Vob2xkZXI=";
+        private const string EncodedPassPhrase = "cGxhY2Vob2xkZXI=";
+        private const string EncodedRijndaelKey = "cGxhY2Vob2xkZXI=";
         public static string Encrypt<T>(string value, bool toLower = false) where T : SymmetricAlgorithm, new()
         {
             value = ConvertFromTurkish(value);
@@ -16,9 +16,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
             {
                 value = string.IsNullOrEmpty(value) ? value : value.ToLowerInvariant();
             }
-            var permString = Encoding.UTF8.GetString(Convert.FromBase64String(p1));
-            var saltString = Encoding.UTF8.GetString(Convert.FromBase64String(s1));
-            var rgb = new Rfc2898DeriveBytes(permString, Encoding.Unicode.GetBytes(saltString));
+            var passPhrase = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedPassPhrase));
+            var saltValue = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedSalt));
+            var rgb = new Rfc2898DeriveBytes(passPhrase, Encoding.Unicode.GetBytes(saltValue));
             SymmetricAlgorithm algorithm = new T();
             var rgbKey = rgb.GetBytes(algorithm.KeySize >> 3);
             var rgbIV = rgb.GetBytes(algorithm.BlockSize >> 3);
@@ -45,8 +45,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
             {
                 return null;
             }
-            var passPhrase = Encoding.UTF8.GetString(Convert.FromBase64String(p1));
-            var saltValue = Encoding.UTF8.GetString(Convert.FromBase64String(s1));
+            var passPhrase = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedPassPhrase));
+            var saltValue = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedSalt));
             var rgb = new Rfc2898DeriveBytes(passPhrase, Encoding.Unicode.GetBytes(saltValue));
             SymmetricAlgorithm algorithm = new T();
             var rgbKey = rgb.GetBytes(algorithm.KeySize >> 3);
@@ -66,9 +66,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
         public static string HashSha512Managed(string text)
         {
             var textBytes = new UnicodeEncoding().GetBytes(text);
-            var hashString = new SHA512Managed();
+            var sha512 = new SHA512Managed();
             string result = "";
-            byte[] hash = hashString.ComputeHash(textBytes);
+            byte[] hash = sha512.ComputeHash(textBytes);
             foreach (var x in hash)
             {
                 result += string.Format("{0:x2}", x);
@@ -87,8 +87,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
                     BlockSize = 128
                 };
                 byte[] encryptedData = Convert.FromBase64String(textToDecrypt);
-                var pwdBytes = Encoding.UTF8.GetString(!string.IsNullOrEmpty(key)? Encoding.UTF8.GetBytes(key):Convert.FromBase64String(rp1));
-                byte[] keyBytes = Encoding.UTF8.GetBytes(pwdBytes);
+                var password = Encoding.UTF8.GetString(!string.IsNullOrEmpty(key)? Encoding.UTF8.GetBytes(key):Convert.FromBase64String(EncodedRijndaelKey));
+                byte[] keyBytes = Encoding.UTF8.GetBytes(password);
                 byte[] truncateBytes = new byte[16];
                 Int32 len = keyBytes.Length;
                 if (len > truncateBytes.Length)
@@ -116,7 +116,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
                 BlockSize = 128
             };
 
-            byte[] pwdBytes = Encoding.UTF8.GetBytes(!string.IsNullOrEmpty(key) ? key : Encoding.UTF8.GetString(Convert.FromBase64String(rp1)));
+            byte[] pwdBytes = Encoding.UTF8.GetBytes(!string.IsNullOrEmpty(key) ? key : Encoding.UTF8.GetString(Convert.FromBase64String(EncodedRijndaelKey)));
             byte[] truncateBytes = new byte[16];
             Int32 len = pwdBytes.Length;
             if (len > truncateBytes.Length)
@@ -164,11 +164,11 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
 
     public class AesHelper
     {
-        private const string s1 = "cGxhY2Vob2xkZXI=";
-        private const string p1 = "cGxhY2Vob2xkZXI=";
+        private const string EncodedSalt = "cGxhY2Vob2xkZXI=";
+        private const string EncodedPassPhrase = "cGxhY2Vob2xkZXI=";
 
-        private static string _password = Encoding.UTF8.GetString(Convert.FromBase64String(p1));
-        private static string _salt = Encoding.UTF8.GetString(Convert.FromBase64String(s1));
+        private static string _password = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedPassPhrase));
+        private static string _salt = Encoding.UTF8.GetString(Convert.FromBase64String(EncodedSalt));
         private static DeriveBytes _rgb = new Rfc2898DeriveBytes(_password, Encoding.Unicode.GetBytes(_salt));
         private static SymmetricAlgorithm _algorithm = new AesManaged();
         private static byte[] _rgbKey = _rgb.GetBytes(_algorithm.KeySize >> 3);
