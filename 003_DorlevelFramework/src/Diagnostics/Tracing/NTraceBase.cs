@@ -98,7 +98,7 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             catch (Exception)
             {
                 tLevel =
-                    (NTraceLevel)NTraceLevel.Parse(typeof(NTraceLevel), NAppSettings.ReadSetting("ntrace.level", NTraceLevel.Error.ToString()));
+                    (NTraceLevel)Enum.Parse(typeof(NTraceLevel), NAppSettings.ReadSetting("ntrace.level", NTraceLevel.Error.ToString()));
             }
 
             Trace.AutoFlush = NAppSettings.ReadSetting("ntrace.autoflush", false);

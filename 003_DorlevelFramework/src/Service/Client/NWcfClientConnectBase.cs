@@ -176,8 +176,7 @@ namespace Dorlevel.Framework.Service.Client
         {
             return CommonExtension.Assigned(ex) &&
                 (ex.GetType() == typeof(CommunicationException)
-                || ex.GetType() == typeof(CommunicationObjectFaultedException) ||
-                ex.GetType() == typeof(System.ServiceModel.CommunicationException));
+                || ex.GetType() == typeof(CommunicationObjectFaultedException));
         }
 
         protected virtual T CreateChannel(string addr, TimeSpan? operationTimeout)
