@@ -137,6 +137,43 @@ namespace Dorlevel.Tests
             Assert.Contains("yeni dosyada", ReadShared(files[1]));
         }
 
+        public class CategoryPack : NTraceMsgPack
+        {
+            public string Category;
+            public override string GetCategoryString() { return Category; }
+        }
+
+        public class CategoryTrace : NTraceBase<CategoryPack, CategoryTrace> { }
+
+        [Fact]
+        public void CategoryIsWrittenOnceBeforeEachLine()
+        {
+            var trace = CategoryTrace.Instance();
+            var console = new StringWriter();
+            Console.SetOut(console);
+            NTraceBase<CategoryPack, CategoryTrace>.RootPath = _folder.Path;
+            NTraceBase<CategoryPack, CategoryTrace>.TraceSettings = new NTraceSettings { TraceLevel = NTraceLevel.Info, EnableConsoleLog = true, EnableFileLog = true, FileLogPath = "db.log" };
+            try
+            {
+                trace.Configure();
+                trace.Info(new CategoryPack { Level = NTraceLevel.Info, Message = "sorgu", Ex = new Exception("bağlantı"), Category = "DB" });
+                System.Diagnostics.Trace.Flush();
+            }
+            finally
+            {
+                NTraceBase<CategoryPack, CategoryTrace>.TraceSettings = null;
+            }
+
+            foreach (var text in new[] { console.ToString(), ReadShared(Directory.GetFiles(_folder.Path, "db_*.log").Single()) })
+            {
+                var lines = text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Assert.Contains("DB: [Info] - sorgu", lines);
+                Assert.Equal(2, lines.Count(l => l.StartsWith("DB: ")));
+                Assert.Contains("Message: bağlantı", lines);
+                Assert.DoesNotContain("[Error]", text);
+            }
+        }
+
         [Fact]
         public void MissingLogFolderThrows()
         {

@@ -84,8 +84,9 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             TMsgPack content = (TMsgPack)o;
 
             NTraceUtils.NTraceWriteLine<TMsgPack>(
-                //  Delegates to avoid overhead and write line logic duplication
-                new NTraceUtils.BaseWriteLineCtg(base.WriteLine), new NTraceUtils.BaseWriteLine(base.WriteLine), content);
+                //  Delegates to avoid overhead and write line logic duplication; the category line goes to the base
+                //  WriteLine(string) too, as TraceListener's WriteLine(string, string) would call back into this writer
+                new NTraceUtils.BaseWriteLineCtg((message, category) => base.WriteLine(category + ": " + message)), new NTraceUtils.BaseWriteLine(base.WriteLine), content);
         }
         #endregion
 
